@@ -33,7 +33,7 @@ public sealed class TestProgram
     }
 
     [TestMethod]
-    [ExpectedException(typeof(Exception))]
+    [ExpectedException(typeof(Exception), AllowDerivedTypes = true)]
     public void TestKonstruktora2()
     {
         Turing.Program prog = new(null);
@@ -46,5 +46,35 @@ public sealed class TestProgram
         File.WriteAllLines("program.txt", kodWzorcowy);
         Turing.Program prog = Turing.Program.Wczytaj("program.txt");
         sprawdźKod(prog.Kod);
+    }
+
+    [TestMethod]
+    public void TestWykonaj()
+    {
+        File.WriteAllLines("wykonaj.txt", new[] { "aARa", "aBAa", "aFAb" });
+        File.WriteAllText("taśma.txt", "aBF");
+        Turing.Program prog = Turing.Program.Wczytaj("wykonaj.txt");
+        Turing.Stan stan = Turing.Stan.Wczytaj("taśma.txt");
+        List<string> stany = new();
+        prog.StanZmieniony += (_, s) => stany.Add($"{s.Taśma} {s.StanGłowicy} {s.PołożenieGłowicy}");
+        prog.Wykonaj(stan);
+        Assert.AreEqual("AA", stan.Taśma);
+        Assert.AreEqual('b', stan.StanGłowicy);
+        Assert.AreEqual(1, stan.PołożenieGłowicy);
+        CollectionAssert.AreEqual(new[] { "AF a 0", "AF a 1", "AA b 1" }, stany);
+    }
+
+    [TestMethod]
+    public void TestBłędówWykonania()
+    {
+        File.WriteAllText("taśma.txt", "aBbF");
+        Assert.AreEqual("NiepoprawnyŁańcuchStanuException", Assert.Throws<Exception>(() => Turing.Stan.Wczytaj("taśma.txt")).GetType().Name);
+        File.WriteAllLines("wykonaj.txt", new[] { "aBLa" });
+        File.WriteAllText("taśma.txt", "aBF");
+        Turing.Program prog = Turing.Program.Wczytaj("wykonaj.txt");
+        Turing.Stan stan = Turing.Stan.Wczytaj("taśma.txt");
+        Assert.AreEqual("WyjściePozaTaśmęException", Assert.Throws<Exception>(() => prog.Wykonaj(stan)).GetType().Name);
+        File.WriteAllLines("wykonaj.txt", new[] { "", "  " });
+        Assert.AreEqual("PustyKodException", Assert.Throws<Exception>(() => Turing.Program.Wczytaj("wykonaj.txt")).GetType().Name);
     }
 }

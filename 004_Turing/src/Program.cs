@@ -2,7 +2,7 @@ namespace Turing;
 
 public class Program
 {
-  public event EventHandler<Stan> StanZmieniony;
+  public event EventHandler<Stan>? StanZmieniony;
   public List<Czwórka> Kod => kod;
   private List<Czwórka> kod = null;
   public Program(List<Czwórka> kod)
