@@ -36,4 +36,11 @@ public sealed class TestCzwórka
         // An uppercase first character is rejected as a head state.
         Turing.Czwórka inst = new("ACEb");
     }
+
+    [TestMethod]
+    public void TestKonstruktora4()
+    {
+        Exception wyjątek = Assert.Throws<Exception>(() => new Turing.Czwórka("aAR"));
+        Assert.AreEqual("Nieodpowiedni łańcuch inicjujący stan czwórki", wyjątek.Message);
+    }
 }

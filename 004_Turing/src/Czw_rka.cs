@@ -18,13 +18,8 @@ public class Czwórka{
     if (!Sprawdź(this)) throw new Exception("Błędne znaki inicjujące stan czwórki");
   }
 
-  /// <summary>
-  /// The indexer runs before the length check, so a string shorter than four throws
-  /// IndexOutOfRangeException instead of the message below.
-  /// </summary>
-  public Czwórka(string czwórka) : this(czwórka[0],czwórka[1],czwórka[2],czwórka[3])
+  public Czwórka(string czwórka) : this(czwórka.Length != 4 ? throw new Exception("Nieodpowiedni łańcuch inicjujący stan czwórki") : czwórka[0],czwórka[1],czwórka[2],czwórka[3])
   {
-    if (czwórka.Length != 4) throw new Exception("Nieodpowiedni łańcuch inicjujący stan czwórki");
   }
   public static bool Sprawdź(Czwórka czwórka)
   {
