@@ -62,6 +62,8 @@ public sealed class TestProgram
         Assert.AreEqual('b', stan.StanGłowicy);
         Assert.AreEqual(1, stan.PołożenieGłowicy);
         CollectionAssert.AreEqual(new[] { "AF a 0", "AF a 1", "AA b 1" }, stany);
+        File.WriteAllText("taśma.txt", "aBF\r\n");
+        Assert.AreEqual("BF", Turing.Stan.Wczytaj("taśma.txt").Taśma);
     }
 
     [TestMethod]

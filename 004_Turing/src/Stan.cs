@@ -28,7 +28,7 @@ public class Stan:ICloneable
   /// </summary>
   public static Stan Wczytaj(string ścieżkaPliku)
   {
-    string zawartość = File.ReadAllText(ścieżkaPliku);
+    string zawartość = File.ReadAllText(ścieżkaPliku).TrimEnd('\r', '\n');
     // Exactly one lowercase letter marks the head: its letter is the head state and its position
     // the head cell. For "AbBA" the tape is "ABA", state 'b', position 1.
     if (zawartość.Count(c => char.IsLower(c)) != 1) throw new NiepoprawnyŁańcuchStanuException("Niewłaściwy format łańcucha opisującego stan", null);
