@@ -33,19 +33,19 @@ public class Program
   /// </summary>
   public Czwórka ZnajdźPasującąCzwórkę(Stan stan)
   {
-    Czwórka pasujacaCzwórka;
+    Czwórka pasującaCzwórka;
     try
     {
       // The first rule in file order wins, so duplicate left sides are allowed but later ones are
       // never used.
-      pasujacaCzwórka = kod.First(czwórka => stan.StanGłowicy == czwórka.PoczątkowyStanGłowicy && stan.BieżącyStanTaśmy == czwórka.PoczątkowyStanTaśmy);
+      pasującaCzwórka = kod.First(czwórka => stan.StanGłowicy == czwórka.PoczątkowyStanGłowicy && stan.BieżącyStanTaśmy == czwórka.PoczątkowyStanTaśmy);
     }
     catch (InvalidOperationException)
     {
       // First throws when nothing matches; null here is the signal that ends Wykonaj.
-      pasujacaCzwórka = null;
+      pasującaCzwórka = null;
     }
-    return pasujacaCzwórka;
+    return pasującaCzwórka;
   }
 
   /// <summary>

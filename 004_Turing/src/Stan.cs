@@ -33,9 +33,9 @@ public class Stan:ICloneable
     // the head cell. For "AbBA" the tape is "ABA", state 'b', position 1.
     if (zawartość.Count(c => char.IsLower(c)) != 1) throw new NiepoprawnyŁańcuchStanuException("Niewłaściwy format łańcucha opisującego stan", null);
     char stanGłowicy = zawartość.First(c => char.IsLower(c));
-    int položenieGłowicy= zawartość.IndexOf(stanGłowicy);
-    zawartość = zawartość.Remove(položenieGłowicy, 1);
-    Stan stan = new Stan(zawartość, stanGłowicy, položenieGłowicy);
+    int położenieGłowicy= zawartość.IndexOf(stanGłowicy);
+    zawartość = zawartość.Remove(położenieGłowicy, 1);
+    Stan stan = new Stan(zawartość, stanGłowicy, położenieGłowicy);
     return stan;
   }
 
