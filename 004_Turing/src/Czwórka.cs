@@ -25,11 +25,10 @@ public class Czwórka{
   {
     // Because of this rule a quad can never write 'L' or 'R' as a symbol; those letters always
     // mean a head move.
-    bool stan = char.IsLetter(czwórka.PoczątkowyStanGłowicy) && char.IsLower(czwórka.PoczątkowyStanGłowicy) &&
+    return char.IsLetter(czwórka.PoczątkowyStanGłowicy) && char.IsLower(czwórka.PoczątkowyStanGłowicy) &&
     char.IsLetter(czwórka.PoczątkowyStanTaśmy) && char.IsUpper(czwórka.PoczątkowyStanTaśmy) &&
     char.IsLetter(czwórka.KońcowyStanTaśmyLubKomenda) && char.IsUpper(czwórka.KońcowyStanTaśmyLubKomenda) &&
     char.IsLetter(czwórka.KońcowyStanGłowicy) && char.IsLower(czwórka.KońcowyStanGłowicy);
-    return stan;
   }
   public override string ToString()
   {

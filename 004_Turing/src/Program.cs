@@ -24,8 +24,7 @@ public class Program
       }
       czwórki.Add(new Czwórka(linia));
     }
-    Program program = new Program(czwórki);
-    return program;
+    return new Program(czwórki);
   }
 
   /// <summary>

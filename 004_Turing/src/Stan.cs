@@ -35,12 +35,11 @@ public class Stan:ICloneable
     char stanGłowicy = zawartość.First(c => char.IsLower(c));
     int położenieGłowicy= zawartość.IndexOf(stanGłowicy);
     zawartość = zawartość.Remove(położenieGłowicy, 1);
-    Stan stan = new Stan(zawartość, stanGłowicy, położenieGłowicy);
-    return stan;
+    return new Stan(zawartość, stanGłowicy, położenieGłowicy);
   }
 
   public object Clone()
   {
-    return new Stan(Taśma.ToString(), StanGłowicy, PołożenieGłowicy);
+    return new Stan(Taśma, StanGłowicy, PołożenieGłowicy);
   }
 }
